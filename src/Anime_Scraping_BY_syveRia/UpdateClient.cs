@@ -20,7 +20,7 @@ namespace Anime_Scraping_BY_syveRia
         public static Button BrowseButton = new Button();
         public static Button CancelButton = new Button();
         public static Label PathLabel = new Label();
-        public static AssemblyAttribute Update = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<AssemblyAttribute>(Client.DownloadString("https://updates.example/version.json"));
+        public static AssemblyAttribute Update = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<AssemblyAttribute>(Client.DownloadString(System.Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/version.json"));
         public static SaveFileDialog SaveDialog = new SaveFileDialog();
         public static AssemblyManager Manager = new AssemblyManager();
         public static string SavePath = "Download_Manager_SETUP.exe";

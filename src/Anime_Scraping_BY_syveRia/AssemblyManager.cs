@@ -1,0 +1,6 @@
+namespace Anime_Scraping_BY_syveRia
+{
+    public class AssemblyManager
+    {
+    }
+}
