@@ -12,13 +12,7 @@ public class UpdateTests
         var listener = new HttpListener();
         listener.Prefixes.Add("http://127.0.0.1:8765/");
         listener.Start();
-        Task.Run(() =>
-        {
-            var context = listener.GetContext();
-            var body = Encoding.UTF8.GetBytes("{\"version\":1.5,\"downloadLink\":\"http://a/setup.exe\",\"ChangeLog\":\"fixes\",\"Message\":\"hi\"}");
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
-        });
+        Task.Run(() => listener.GetContext().Response.Close(Encoding.UTF8.GetBytes("{\"version\":1.5,\"downloadLink\":\"http://a/setup.exe\",\"ChangeLog\":\"fixes\",\"Message\":\"hi\"}"), true));
         Environment.SetEnvironmentVariable("UPDATE_URL", "http://127.0.0.1:8765/version.json");
     }
 
