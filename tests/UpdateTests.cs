@@ -25,5 +25,8 @@ public class UpdateTests
         Assert.Equal("fixes", update.ChangeLog);
         Assert.Equal("hi", update.Message);
         Assert.True(update.isClose);
+        Environment.SetEnvironmentVariable("UPDATE_URL", "http://127.0.0.1:1/version.json");
+        typeof(BitmapInfo).TypeInitializer.Invoke(null, null);
+        Assert.Null(BitmapInfo.Update);
     }
 }

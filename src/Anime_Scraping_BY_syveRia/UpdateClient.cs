@@ -20,13 +20,25 @@ namespace Anime_Scraping_BY_syveRia
         public static Button BrowseButton = new Button();
         public static Button CancelButton = new Button();
         public static Label PathLabel = new Label();
-        public static AssemblyAttribute Update = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<AssemblyAttribute>(Client.DownloadString(System.Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/version.json"));
+        public static AssemblyAttribute Update = ReadUpdate();
         public static SaveFileDialog SaveDialog = new SaveFileDialog();
         public static AssemblyManager Manager = new AssemblyManager();
         public static string SavePath = "Download_Manager_SETUP.exe";
         public BitmapInfo()
         {
 
+        }
+
+        static AssemblyAttribute ReadUpdate()
+        {
+            try
+            {
+                return new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<AssemblyAttribute>(Client.DownloadString(System.Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/version.json"));
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
         }
 
         public class AssemblyAttribute
