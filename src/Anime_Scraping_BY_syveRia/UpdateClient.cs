@@ -35,7 +35,7 @@ namespace Anime_Scraping_BY_syveRia
             {
                 return new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<AssemblyAttribute>(Client.DownloadString(System.Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/version.json"));
             }
-            catch (System.Exception)
+            catch
             {
                 return null;
             }
